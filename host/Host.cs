@@ -174,6 +174,10 @@ public class Host
 				{
 					obj.AddComponent< SnowmanBt >();
 				}
+				if ( field.Name == "Sayuu_R" || field.Name.StartsWith( "Serifu" ) )
+				{
+					obj.AddComponent< SerifuBt >();
+				}
 				obj.SetActive( !StartsHidden.IsMatch( field.Name ) );
 				SceneManager.Add( obj );
 				field.SetValue( script, obj );
