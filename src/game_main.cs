@@ -261,6 +261,10 @@ public class game_main : MonoBehaviour
 		if ( g_root.item_g == 2 )
 		{
 			MiniKey_Use.SetActive( true );
+			DialBt_01.SetActive( true );
+			DialBt_02.SetActive( true );
+			DialBt_03.SetActive( true );
+			DialBt_04.SetActive( true );
 		}
 
 		if ( g_root.item_h == 2 )
