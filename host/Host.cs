@@ -74,29 +74,36 @@ public class Host
 
 	void Frame()
 	{
-		foreach ( MonoBehaviour b in Behaviours().Where( Active ).ToList() )
-		{
-			if ( started.Add( b ) )
-			{
-				Call( b, b.GetType().GetMethod( "Start", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public ) );
-			}
-		}
-
-		foreach ( MonoBehaviour b in Behaviours().Where( started.Contains ).ToList() )
+		StartNew();
+		foreach ( MonoBehaviour b in Behaviours().Where( started.Contains ) )
 		{
 			if ( Active( b ) )
 			{
-				Call( b, b.GetType().GetMethod( "Update", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public ) );
+				Call( b, "Update" );
 			}
 		}
-
 		Physics2D.Simulate( 1.0f / 60.0f );
 		LoadAsked();
+	}
+
+	/// <summary>Calls Start once on each script whose object is active, before its first Update.</summary>
+	void StartNew()
+	{
+		foreach ( MonoBehaviour b in Behaviours().Where( Active ) )
+		{
+			if ( started.Add( b ) )
+			{
+				Call( b, "Start" );
+			}
+		}
 	}
 
 	static bool Active( MonoBehaviour b ) => b.gameObject.activeSelf && SceneManager.objects.Contains( b.gameObject );
 
 	static IEnumerable< MonoBehaviour > Behaviours() => SceneManager.objects.SelectMany( o => o.GetComponents< MonoBehaviour >() ).ToList();
+
+	static void Call( MonoBehaviour target, string method ) =>
+		Call( target, target.GetType().GetMethod( method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public ) );
 
 	/// <summary>As Unity does, an error in a script is reported and the game goes on.</summary>
 	static void Call( MonoBehaviour target, MethodInfo method )
@@ -143,11 +150,7 @@ public class Host
 			break;
 		}
 
-		foreach ( MonoBehaviour b in Behaviours().Where( Active ) )
-		{
-			started.Add( b );
-			Call( b, b.GetType().GetMethod( "Start", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public ) );
-		}
+		StartNew();
 	}
 
 	/// <summary>Makes the scene's main object with its script, its sounds and the objects its fields name.</summary>
