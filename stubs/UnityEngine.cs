@@ -155,8 +155,7 @@ namespace UnityEngine
 
 	public struct Quaternion
 	{
-		public float x, y, z, w;
-		public static Quaternion identity => new Quaternion { w = 1.0f };
+		public static readonly Quaternion identity;
 	}
 
 	public static class Screen
