@@ -45,8 +45,6 @@ public class Host
 
 	public GameObject Find( string name ) => SceneManager.objects.FirstOrDefault( o => o.name == name );
 
-	public T Find< T >() => SceneManager.objects.Select( o => o.GetComponent< T >() ).FirstOrDefault( c => c != null );
-
 	/// <summary>Calls the handler on the scene's behaviour that has it, then lets a second pass.</summary>
 	public void Tap( string handler )
 	{
