@@ -17,7 +17,7 @@ namespace UnityEngine
 			GameObject copy = new GameObject( original.name + "(Clone)" );
 			foreach ( Component c in original.components.Where( c => !( c is Transform ) ) )
 			{
-				copy.Add( c.CopyTo( copy ) );
+				copy.Add( c.Copy() );
 			}
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
@@ -46,12 +46,7 @@ namespace UnityEngine
 		public T GetComponent< T >() => gameObject.GetComponent< T >();
 		public T[] GetComponents< T >() => gameObject.GetComponents< T >();
 
-		internal Component CopyTo( GameObject owner )
-		{
-			Component copy = (Component)MemberwiseClone();
-			copy.gameObject = owner;
-			return copy;
-		}
+		internal Component Copy() => (Component)MemberwiseClone();
 
 		internal void Attach( GameObject owner ) => gameObject = owner;
 	}
