@@ -44,11 +44,10 @@ public class g_root : MonoBehaviour
 	private int d_check;
 	
 	/// <summary>
-	/// Read once when the component is created, so a later rotation or resize does not change which
-	/// scene is picked.
+	/// Read once in Start, so a later rotation or resize does not change which scene is picked.
 	/// </summary>
-	int width = Screen.width;  // スクリーンの幅を取得
-	int height = Screen.height;  // スクリーンの高さを取得
+	int width;  // スクリーンの幅を取得
+	int height;  // スクリーンの高さを取得
 	
 	public GameObject ContButton;
 	public GameObject PrivacyPage;
@@ -58,6 +57,8 @@ public class g_root : MonoBehaviour
 	//Start
 	void Start () 
 	{
+		width = Screen.width;
+		height = Screen.height;
 		sound01 = GetComponent<AudioSource>();
 		Input.multiTouchEnabled = false;
 		// A missing key returns 0, so the continue button stays hidden until a save has written 1.

@@ -94,11 +94,10 @@ public class game_main : MonoBehaviour
 	private string chk_m = "ZZZZZ";
 	private int chk;
 	/// <summary>
-	/// These are read once by the field initializers. A later resize or rotation does not update
-	/// width and height.
+	/// These are read once in Start. A later resize or rotation does not update width and height.
 	/// </summary>
-	private int width = Screen.width;
-	private int height = Screen.height;
+	private int width;
+	private int height;
 
 	AudioSource sound01;
 	AudioSource sound02;
@@ -122,6 +121,8 @@ public class game_main : MonoBehaviour
     //================================================================
 	void Start()
 	{
+		width = Screen.width;
+		height = Screen.height;
 
 		dial_a[ 0 ] = 0;
 		dial_a[ 1 ] = 0;
@@ -417,9 +418,8 @@ public class game_main : MonoBehaviour
 		{
 			g_root.save_on = 1;
 
-			// Picks the ending by aspect ratio, using the size read when the component was
-			// created. Example: 1080x1920 gives 1728 < 1920, so "Ending" loads. 1080x1600 gives
-			// 1728 > 1600, so "Ending_B" loads.
+			// Picks the ending by aspect ratio, using the size read in Start. Example: 1080x1920
+			// gives 1728 < 1920, so "Ending" loads. 1080x1600 gives 1728 > 1600, so "Ending_B" loads.
 			if ( width * 1.6f > height )
 			{
 				SceneManager.LoadScene( "Ending_B" );

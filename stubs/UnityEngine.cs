@@ -70,7 +70,9 @@ namespace UnityEngine
 
 		public T AddComponent< T >() where T : Component, new()
 		{
-			T c = new T();
+			Screen.constructing = true;
+			T c;
+			try { c = new T(); } finally { Screen.constructing = false; }
 			Add( c );
 			return c;
 		}
@@ -153,10 +155,18 @@ namespace UnityEngine
 		public static readonly Quaternion identity;
 	}
 
+	/// <summary>As in Unity, the size can't be read while a component is constructed.</summary>
 	public static class Screen
 	{
-		public static int width = 1080;
-		public static int height = 1920;
+		internal static bool constructing;
+		static int w = 1080, h = 1920;
+
+		public static int width { get => Read( w, "width" ); set => w = value; }
+		public static int height { get => Read( h, "height" ); set => h = value; }
+
+		static int Read( int value, string name ) => constructing
+			? throw new InvalidOperationException( "get_" + name + " is not allowed to be called from a MonoBehaviour constructor (or instance field initializer), call it in Awake or Start instead." )
+			: value;
 	}
 
 	public static class Input
