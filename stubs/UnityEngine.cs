@@ -72,7 +72,14 @@ namespace UnityEngine
 		{
 			Screen.constructing = true;
 			T c;
-			try { c = new T(); } finally { Screen.constructing = false; }
+			try
+			{
+				c = new T();
+			}
+			finally
+			{
+				Screen.constructing = false;
+			}
 			Add( c );
 			return c;
 		}
@@ -165,7 +172,8 @@ namespace UnityEngine
 		public static int height { get => Read( h, "height" ); set => h = value; }
 
 		static int Read( int value, string name ) => constructing
-			? throw new InvalidOperationException( "get_" + name + " is not allowed to be called from a MonoBehaviour constructor (or instance field initializer), call it in Awake or Start instead." )
+			? throw new InvalidOperationException( "get_" + name + " is not allowed to be called from a MonoBehaviour"
+				+ " constructor (or instance field initializer), call it in Awake or Start instead." )
 			: value;
 	}
 
