@@ -367,18 +367,18 @@ public class game_main : MonoBehaviour
 		g_root.save_on = 0;
 		// Clips are picked by component order on this object. Reordering the AudioSources swaps
 		// the sounds, and fewer than eleven throws an index error.
-		AudioSource[] AudioSource = GetComponents< AudioSource >();
-		sound01 = AudioSource[ 0 ]; // 選択音
-		sound02 = AudioSource[ 1 ]; // 選択音
-		sound03 = AudioSource[ 2 ]; // 入手
-		sound04 = AudioSource[ 3 ]; // NOGO
-		sound05 = AudioSource[ 4 ]; // SAVE
-		sound06 = AudioSource[ 5 ]; // 引き出し音
-		sound07 = AudioSource[ 6 ]; // 解除
-		sound08 = AudioSource[ 7 ]; // NG
-		sound09 = AudioSource[ 8 ]; // ドア
-		sound10 = AudioSource[ 9 ]; // サユウ
-		sound11 = AudioSource[ 10 ]; // クリックのみ
+		AudioSource[] audioSources = GetComponents< AudioSource >();
+		sound01 = audioSources[ 0 ]; // 選択音
+		sound02 = audioSources[ 1 ]; // 選択音
+		sound03 = audioSources[ 2 ]; // 入手
+		sound04 = audioSources[ 3 ]; // NOGO
+		sound05 = audioSources[ 4 ]; // SAVE
+		sound06 = audioSources[ 5 ]; // 引き出し音
+		sound07 = audioSources[ 6 ]; // 解除
+		sound08 = audioSources[ 7 ]; // NG
+		sound09 = audioSources[ 8 ]; // ドア
+		sound10 = audioSources[ 9 ]; // サユウ
+		sound11 = audioSources[ 10 ]; // クリックのみ
 	}
 
 
