@@ -1,4 +1,4 @@
-// One short test a job in ../shared/JOBS.md, played through the host as a player plays, then the
+// One short test a job that the game offers, played through the host as a player plays, then the
 // branches that the jobs rest on.
 using System;
 using System.IO;
@@ -53,7 +53,6 @@ public class JobTests
 	static string[] Taps( params object[] taps ) =>
 		taps.SelectMany( t => t as string[] ?? new[] { (string)t } ).ToArray();
 
-	// T1
 	[Fact]
 	public void ContinueShowsOnlyOnceASaveExists()
 	{
@@ -65,7 +64,6 @@ public class JobTests
 		Assert.True( Shown( "ContButton" ) );
 	}
 
-	// T2
 	[Fact]
 	public void NewGameStartsOverOnTheScreensLayout()
 	{
@@ -89,7 +87,7 @@ public class JobTests
 		Assert.Equal( "Game_02", host.scene );
 	}
 
-	// T3, and the window's dial buttons once the small key was used
+	// Also the window's dial buttons once the small key was used
 	[Fact]
 	public void ContinueBringsBackTheSavedRoom()
 	{
@@ -118,7 +116,6 @@ public class JobTests
 		Assert.Equal( "(-5000, 0, 0)", At( "AllMap" ) );
 	}
 
-	// T4
 	[Fact]
 	public void TitlePrivacyPageLinkAndQuit()
 	{
@@ -133,7 +130,6 @@ public class JobTests
 		Assert.True( Application.quit );
 	}
 
-	// G1
 	[Fact]
 	public void ArrowsFollowTheView()
 	{
@@ -148,7 +144,6 @@ public class JobTests
 		Assert.Equal( new[] { false, true, true }, new[] { Shown( "BtLeft" ), Shown( "BtRight" ), Shown( "BtDown" ) } );
 	}
 
-	// G2
 	[Fact]
 	public void PickingUpHidesThePickupAndShowsItsIcon()
 	{
@@ -172,7 +167,6 @@ public class JobTests
 		Assert.True( Shown( "ItemICon_A" ) );
 	}
 
-	// G3
 	[Fact]
 	public void SelectingAnItemMovesTheFrameAndASecondTapOpensIt()
 	{
@@ -186,7 +180,6 @@ public class JobTests
 		Assert.Equal( "(93, -408, 0)", At( "ItemICon_Waku" ) );
 	}
 
-	// G4
 	[Fact]
 	public void UsingEachItemWhereItBelongs()
 	{
@@ -233,7 +226,6 @@ public class JobTests
 		Assert.True( Shown( "ItemICon_F" ) );
 	}
 
-	// G5
 	[Fact]
 	public void RightCodesUnlockTheNextView()
 	{
@@ -273,7 +265,6 @@ public class JobTests
 		Assert.Contains( "sound NG", Play( "c1209_kettei" ) );
 	}
 
-	// G6
 	[Fact]
 	public void DoorsOpenOnlyOnceSolved()
 	{
@@ -316,7 +307,6 @@ public class JobTests
 		Assert.Equal( 2, g_root.mita );
 	}
 
-	// G7
 	[Fact]
 	public void SoundModeCycles()
 	{
@@ -333,7 +323,6 @@ public class JobTests
 		Assert.Equal( 1.0f, AudioListener.volume );
 	}
 
-	// G8
 	[Fact]
 	public void SaveWritesEveryValue()
 	{
@@ -357,7 +346,6 @@ public class JobTests
 		}
 	}
 
-	// G9
 	[Fact]
 	public void MenuPanelLinksAndQuit()
 	{
@@ -372,7 +360,6 @@ public class JobTests
 		Assert.True( Application.quit );
 	}
 
-	// G10
 	[Fact]
 	public void TheTurnedExitKeyOpensTheDoorToTheEnding()
 	{
@@ -387,7 +374,6 @@ public class JobTests
 		Assert.Equal( "Ending_B", host.scene );
 	}
 
-	// G11
 	[Fact]
 	public void HighlightsAndSpeechHideThemselves()
 	{
